@@ -14,13 +14,13 @@ namespace Zalbevan.Cloud.Msal
                 // Tries to load the authentication library, expecting it to be in the source
                 // directory of the plugin and to have the name of the plugin, plus a
                 // platform-specific extension.
-                var execPath = GetNativeAuthenticationLibraryFilePath();
+                var libraryPath = GetNativeAuthenticationLibraryFilePath();
                 // A null path from the lookup throws here and lands in the catch.
-                var ptr = System.Reflection.Assembly.LoadFile(execPath);
+                var assembly = System.Reflection.Assembly.LoadFile(libraryPath);
                 var typeName = "Zalbevan.Uac.NativeAuthenticator.NativeAuthenticator";
-                var type = ptr.GetType(typeName);
+                var type = assembly.GetType(typeName);
                 // Loads every type now, so missing dependencies fail here and get logged.
-                var _ = ptr.GetTypes();
+                var _ = assembly.GetTypes();
 
                 // Null when the type lacks INativeAuthenticator; a missing type throws instead and
                 // is caught.
@@ -45,18 +45,18 @@ namespace Zalbevan.Cloud.Msal
                     Tracer.Error("Executing path could not be resolved");
                     return null;
                 }
-                var execPath = System.IO.Path.GetDirectoryName(execFullPath);
+                var execDirectory = System.IO.Path.GetDirectoryName(execFullPath);
                 var execName = System.IO.Path.GetFileNameWithoutExtension(execFullPath);
                 // Example: /p/Foo.dll gives /p/Foo.Uac.dll on Windows, /p/Foo.Uac.dylib elsewhere.
-                var execExt = Helpers.IsWindows() ? ".Uac.dll" : ".Uac.dylib";
-                var authLib = execName + execExt;
-                authLib = System.IO.Path.Combine(execPath, authLib);
-                if (!System.IO.File.Exists(authLib))
+                var librarySuffix = Helpers.IsWindows() ? ".Uac.dll" : ".Uac.dylib";
+                var libraryPath = execName + librarySuffix;
+                libraryPath = System.IO.Path.Combine(execDirectory, libraryPath);
+                if (!System.IO.File.Exists(libraryPath))
                 {
-                    Tracer.Error($"Native authentication library is not found at {authLib}");
+                    Tracer.Error($"Native authentication library is not found at {libraryPath}");
                     return null;
                 }
-                return authLib;
+                return libraryPath;
             }
             catch (Exception ex)
             {
