@@ -20,7 +20,7 @@ namespace Zalbevan.Cloud.Msal
                 var typeName = "Zalbevan.Uac.NativeAuthenticator.NativeAuthenticator";
                 var type = assembly.GetType(typeName);
                 // Loads every type now, so missing dependencies fail here and get logged.
-                var _ = assembly.GetTypes();
+                assembly.GetTypes();
 
                 // Null when the type lacks INativeAuthenticator; a missing type throws instead and
                 // is caught.
@@ -28,7 +28,7 @@ namespace Zalbevan.Cloud.Msal
             }
             catch (System.Exception ex)
             {
-                Tracer.Error(ex, $"Loading of native authentication library failed");
+                Tracer.Error(ex, "Loading of native authentication library failed");
                 return null;
             }
         }
@@ -39,7 +39,7 @@ namespace Zalbevan.Cloud.Msal
         {
             try
             {
-                var execFullPath = (System.Reflection.Assembly.GetExecutingAssembly()).GetFilePathName();
+                var execFullPath = System.Reflection.Assembly.GetExecutingAssembly().GetFilePathName();
                 if (execFullPath.IsNullOrEmpty())
                 {
                     Tracer.Error("Executing path could not be resolved");
@@ -49,8 +49,7 @@ namespace Zalbevan.Cloud.Msal
                 var execName = System.IO.Path.GetFileNameWithoutExtension(execFullPath);
                 // Example: /p/Foo.dll gives /p/Foo.Uac.dll on Windows, /p/Foo.Uac.dylib elsewhere.
                 var librarySuffix = Helpers.IsWindows() ? ".Uac.dll" : ".Uac.dylib";
-                var libraryPath = execName + librarySuffix;
-                libraryPath = System.IO.Path.Combine(execDirectory, libraryPath);
+                var libraryPath = System.IO.Path.Combine(execDirectory, execName + librarySuffix);
                 if (!System.IO.File.Exists(libraryPath))
                 {
                     Tracer.Error($"Native authentication library is not found at {libraryPath}");
@@ -60,7 +59,7 @@ namespace Zalbevan.Cloud.Msal
             }
             catch (Exception ex)
             {
-                Tracer.Error(ex, $"Finding the native authentication library failed");
+                Tracer.Error(ex, "Finding the native authentication library failed");
                 return null;
             }
         }
