@@ -43,7 +43,6 @@ namespace Zalbevan.Cloud.Msal
             set;
         }
 
-        //DATETIME FIELDS
         public System.DateTimeOffset ExpiresOn
         {
             get;
