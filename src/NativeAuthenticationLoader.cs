@@ -45,17 +45,17 @@ namespace Zalbevan.Cloud.Msal
                     Tracer.Error("Executing path could not be resolved");
                     return null;
                 }
-                var execDirectory = System.IO.Path.GetDirectoryName(execFullPath);
+                var execPath = System.IO.Path.GetDirectoryName(execFullPath);
                 var execName = System.IO.Path.GetFileNameWithoutExtension(execFullPath);
                 // Example: /p/Foo.dll gives /p/Foo.Uac.dll on Windows, /p/Foo.Uac.dylib elsewhere.
                 var librarySuffix = Helpers.IsWindows() ? ".Uac.dll" : ".Uac.dylib";
-                var libraryPath = System.IO.Path.Combine(execDirectory, execName + librarySuffix);
-                if (!System.IO.File.Exists(libraryPath))
+                var authLib = System.IO.Path.Combine(execPath, execName + librarySuffix);
+                if (!System.IO.File.Exists(authLib))
                 {
-                    Tracer.Error($"Native authentication library is not found at {libraryPath}");
+                    Tracer.Error($"Native authentication library is not found at {authLib}");
                     return null;
                 }
-                return libraryPath;
+                return authLib;
             }
             catch (Exception ex)
             {
